@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using GoogleMobileAds.Api;
+
+public class RightTouchPad : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+{
+    public float moveSpeed = 5f;
+
+    private bool touched;
+    private int pointerID;
+
+    private void Awake()
+    {
+        touched = false;
+    }
+
+
+    public void OnPointerDown(PointerEventData data)
+    {
+        // Only the first touch is tracked; extra touches are ignored until that pointer lifts.
+        if (!touched)
+        {
+            touched = true;
+            pointerID = data.pointerId;
+            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
+            if (gameObject != null)
+            {
+                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.right * moveSpeed;
+            }
+        }
+    }
+
+    public void OnPointerUp(PointerEventData data)
+    {
+        if (data.pointerId == pointerID)
+        {
+            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
+            if (gameObject != null)
+            {
+                // Multiplying by zero gives a full stop; the direction vector has no effect.
+                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
+            }
+            touched = false;
+
+        }
+    }
+}
