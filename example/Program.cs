@@ -1,4 +1,4 @@
-// Plays the engine's part for one level: builds its objects, delivers touches and collisions, lets time pass.
+// Plays the engine's part: builds a level, delivers touches and collisions, lets time pass.
 using static System.Console;
 using UnityEngine;
 using UnityEngine.EventSystems;

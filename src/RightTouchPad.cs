@@ -35,7 +35,7 @@ public class RightTouchPad : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
         if (data.pointerId == pointerID)
         {
             GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if (gameObject != null)
+            if (gameObject != null && gameObject.GetComponent<Rigidbody2D>().velocity.x > 0f)
             {
                 // Multiplying by zero gives a full stop; the direction vector has no effect.
                 gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;

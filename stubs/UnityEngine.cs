@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: the members that the scripts call, a scene of objects, messages to scripts,
-// Start and coroutines played by Time.Advance. No physics, no rendering.
+// Stand-in for the Unity engine: the members that the scripts call. No physics, no rendering.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +47,7 @@ namespace UnityEngine
             return component;
         }
 
-        // Collisions and triggers arrive this way, as there is no physics.
+        // Collisions and triggers come here: there is no physics.
         public void SendMessage(string methodName, object value)
         {
             foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
@@ -101,7 +100,7 @@ namespace UnityEngine
             }
         }
 
-        // Stand-in only: a frame of the given seconds. New scripts start, then time moves on and due coroutines resume.
+        // Plays a frame: new scripts start, then due coroutines resume.
         public static void Advance(float seconds)
         {
             foreach (MonoBehaviour script in GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(s => !s.started).ToList())
@@ -137,7 +136,7 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => activeScene;
 
-        // The scene's own content is the engine's: loading one only clears the current objects.
+        // The scene's content is the engine's: this only clears the objects.
         public static void LoadScene(string sceneName)
         {
             GameObject.scene.Clear();

@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class, so that the tests take the stand-in's single scene in turn.
+// One class, so the tests use the stand-in's single scene in turn.
 public class GameTests
 {
     private readonly Rigidbody2D racket;
@@ -20,8 +20,15 @@ public class GameTests
     public void LeftPadMovesRacketUntilItsOwnFingerLifts()
     {
         TouchPad pad = new GameObject().AddComponent<TouchPad>();
+        RightTouchPad right = new GameObject().AddComponent<RightTouchPad>();
         pad.OnPointerDown(Finger(1));
         pad.OnPointerUp(Finger(2));
+        Assert.Equal(-5f, racket.velocity.x);
+        right.OnPointerDown(Finger(2));
+        pad.OnPointerUp(Finger(1));
+        Assert.Equal(5f, racket.velocity.x);
+        pad.OnPointerDown(Finger(1));
+        right.OnPointerUp(Finger(2));
         Assert.Equal(-5f, racket.velocity.x);
         pad.OnPointerUp(Finger(1));
         Assert.Equal(0f, racket.velocity.x);

@@ -117,9 +117,9 @@ public class TouchPad : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
         if(data.pointerId == pointerID)
         {
             GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if (gameObject != null)
+            if (gameObject != null && gameObject.GetComponent<Rigidbody2D>().velocity.x < 0f)
             {
-                // Lifting here stops the paddle even if the right pad is still held.
+                // Lifting stops the paddle unless a later right press moves it.
                 gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
             }
             touched = false;
