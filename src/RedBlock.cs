@@ -9,8 +9,7 @@ public class RedBlock : MonoBehaviour
     private void OnCollisionExit2D(Collision2D collision)
     {
         Destroy(gameObject);
-        GameObject alem = GameObject.FindGameObjectWithTag("Racket");
         // The scale is set, not multiplied, so repeated hits never shrink below 0.8.
-        GameObject.FindWithTag("Racket").gameObject.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
+        GameObject.FindWithTag("Racket").transform.localScale = new Vector3(0.8f, 0.8f, 1f);
     }
 }

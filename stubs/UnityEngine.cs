@@ -31,7 +31,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new();
         public string tag;
         public readonly Transform transform = new Transform();
-        public GameObject gameObject => this;
 
         public GameObject() { scene.Add(this); }
 
