@@ -16,7 +16,6 @@ public class YellowBlock : MonoBehaviour
         
         // Destroy takes effect at the end of the frame, so the speed-up below still runs.
         Destroy(gameObject);
-        GameObject alem = GameObject.FindGameObjectWithTag("Ball");
-        alem.GetComponent<Ball>().Speedup();
+        GameObject.FindGameObjectWithTag("Ball").GetComponent<Ball>().Speedup();
     }
 }
