@@ -22,10 +22,10 @@ public class RightTouchPad : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
         {
             touched = true;
             pointerID = data.pointerId;
-            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if (gameObject != null)
+            GameObject racket = GameObject.FindGameObjectWithTag("Racket");
+            if (racket != null)
             {
-                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.right * moveSpeed;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.right * moveSpeed;
             }
         }
     }
@@ -34,11 +34,11 @@ public class RightTouchPad : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
     {
         if (data.pointerId == pointerID)
         {
-            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if (gameObject != null && gameObject.GetComponent<Rigidbody2D>().velocity.x > 0f)
+            GameObject racket = GameObject.FindGameObjectWithTag("Racket");
+            if (racket != null && racket.GetComponent<Rigidbody2D>().velocity.x > 0f)
             {
                 // Multiplying by zero gives a full stop; the direction vector has no effect.
-                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
             }
             touched = false;
 

@@ -103,10 +103,10 @@ public class TouchPad : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
             touched = true;
             // The pointer id is stored so only the finger that started the press can end it.
             pointerID = data.pointerId;
-            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if(gameObject != null)
+            GameObject racket = GameObject.FindGameObjectWithTag("Racket");
+            if(racket != null)
             {
-                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * moveSpeed;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.left * moveSpeed;
             }
         }
     }
@@ -116,11 +116,11 @@ public class TouchPad : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
         // If another finger lifts here, it does not stop the paddle or free the pad.
         if(data.pointerId == pointerID)
         {
-            GameObject gameObject = GameObject.FindGameObjectWithTag("Racket");
-            if (gameObject != null && gameObject.GetComponent<Rigidbody2D>().velocity.x < 0f)
+            GameObject racket = GameObject.FindGameObjectWithTag("Racket");
+            if (racket != null && racket.GetComponent<Rigidbody2D>().velocity.x < 0f)
             {
                 // Lifting stops the paddle unless a later right press moves it.
-                gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
             }
             touched = false;
             
