@@ -37,8 +37,7 @@ public class RightTouchPad : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
             GameObject racket = GameObject.FindGameObjectWithTag("Racket");
             if (racket != null && racket.GetComponent<Rigidbody2D>().velocity.x > 0f)
             {
-                // Multiplying by zero gives a full stop; the direction vector has no effect.
-                racket.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
             }
             touched = false;
 

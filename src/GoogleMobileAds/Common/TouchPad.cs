@@ -120,7 +120,7 @@ public class TouchPad : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
             if (racket != null && racket.GetComponent<Rigidbody2D>().velocity.x < 0f)
             {
                 // Lifting stops the paddle unless a later right press moves it.
-                racket.GetComponent<Rigidbody2D>().velocity = Vector2.left * 0f;
+                racket.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
             }
             touched = false;
             
